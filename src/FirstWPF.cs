@@ -82,12 +82,10 @@ namespace TestProject206
             // Attach to the running manual runner
             System.Diagnostics.Process[] processes = System.Diagnostics.Process.GetProcessesByName("Telerik.TestStudio.ManualRunner");
             // GetProcessesByName returns an empty array rather than null when nothing matches, so
-            // this check still passes with no runner open.
-            Assert.IsNotNull(processes);
+            // the check is on its length.
+            Assert.IsTrue(processes.Length > 0, "No manual runner process is open.");
             
-            // With no matching process, indexing the first element throws
-            // IndexOutOfRangeException. With several matches, only the first one found is
-            // attached.
+            // With several matches, only the first one found is attached.
             Manager.ConnectToApplication(processes[0]);
             // Fixed three second pause after connecting, before the next step starts using the
             // application.

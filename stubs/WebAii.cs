@@ -8,11 +8,11 @@ namespace ArtOfTest.Common.UnitTesting
 
     public static class Assert
     {
-        public static void IsNotNull(object value)
+        public static void IsTrue(bool condition, string message)
         {
-            if (value == null)
+            if (!condition)
             {
-                throw new InvalidOperationException("Assert.IsNotNull failed: the value is null.");
+                throw new InvalidOperationException("Assert.IsTrue failed: " + message);
             }
         }
     }

@@ -66,9 +66,10 @@ namespace TestProject206.Tests
         }
 
         [Fact]
-        public void AttachWithNoRunnerRunningThrowsIndexOutOfRange()
+        public void AttachWithNoRunnerRunningFailsItsAssertion()
         {
-            Assert.Throws<IndexOutOfRangeException>(() => this._test.FirstWPF_CodedStep2());
+            InvalidOperationException error = Assert.Throws<InvalidOperationException>(() => this._test.FirstWPF_CodedStep2());
+            Assert.Contains("No manual runner process is open.", error.Message);
         }
 
         private static string StubsFolder([CallerFilePath] string thisFile = "")
